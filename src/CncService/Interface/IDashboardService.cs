@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using CncModels.Dto.Alert;
 using CncModels.Dto.Dashboard;
 
 namespace CncService.Interface;

@@ -1,0 +1,8 @@
+namespace CncModels.Dto.Machine;
+
+/// <summary>
+/// 机床采集记录
+/// </summary>
+public class MachineCollectRecordItem
+{
+}

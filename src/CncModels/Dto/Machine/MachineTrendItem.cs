@@ -1,0 +1,8 @@
+namespace CncModels.Dto.Machine;
+
+/// <summary>
+/// 机床产量趋势
+/// </summary>
+public class MachineTrendItem
+{
+}
