@@ -5,9 +5,9 @@ using Xunit;
 
 namespace CncService.Tests;
 
-public class AuthServiceTests
+public class AuthServiceTests : ServiceTests
 {
-    private readonly AuthService _service = new AuthService(new SysConfigRepository(TestDb.ConnectionString), "test-secret");
+    private readonly AuthService _service = new AuthService(new SysConfigRepository(ConnectionString), "test-secret");
 
     [Fact]
     public void Login_GivesTokenThatLastsLongerWithRememberMe()
@@ -23,6 +23,6 @@ public class AuthServiceTests
     [InlineData("nobody", "admin123")]
     public void Login_RefusesWrongPasswordOrUnknownUser(string username, string password)
     {
-        TestDb.AssertCode(40000, () => _service.Login(new LoginRequest { Username = username, Password = password }));
+        AssertCode(40000, () => _service.Login(new LoginRequest { Username = username, Password = password }));
     }
 }
