@@ -25,12 +25,14 @@ public abstract class ServiceTests
     protected static readonly CollectRawRepository Raws = new CollectRawRepository(ConnectionString);
     protected static readonly MachineRepository Machines = new MachineRepository(ConnectionString);
     protected static readonly WorkerMachineRepository WorkerMachines = new WorkerMachineRepository(ConnectionString);
+    protected static readonly WorkerRepository Workers = new WorkerRepository(ConnectionString);
 
     protected readonly WorkshopService WorkshopService = new WorkshopService(Workshops);
     protected readonly BrandService BrandService = new BrandService(Brands, BrandMappings, Addresses);
     protected readonly CollectAddressService AddressService = new CollectAddressService(Addresses, Machines, Brands, Workshops, Raws);
     protected readonly CollectDataService CollectDataService = new CollectDataService(Raws);
     protected readonly MachineService MachineService = new MachineService(Machines, Addresses, WorkerMachines, Brands);
+    protected readonly WorkerService WorkerService = new WorkerService(Workers, WorkerMachines, Machines);
 
     protected ServiceTests()
     {
