@@ -33,6 +33,11 @@ public abstract class ServiceTests
     protected readonly CollectDataService CollectDataService = new CollectDataService(Raws);
     protected readonly MachineService MachineService = new MachineService(Machines, Addresses, WorkerMachines, Brands);
     protected readonly WorkerService WorkerService = new WorkerService(Workers, WorkerMachines, Machines);
+    protected readonly ProductionService ProductionService = new ProductionService(new DailyProductionRepository(ConnectionString),
+        new ProductionSegmentRepository(ConnectionString), new ProductionAdjustmentRepository(ConnectionString));
+    protected readonly AlertService AlertService = new AlertService(new AlertRepository(ConnectionString));
+    protected readonly DashboardService DashboardService = new DashboardService(new DashboardRepository(ConnectionString),
+        new CollectorHeartbeatRepository(ConnectionString));
 
     protected ServiceTests()
     {
@@ -51,6 +56,21 @@ public abstract class ServiceTests
     protected static void AssertCode(int code, Action action)
     {
         Assert.Equal(code, Assert.Throws<BusinessException>(action).Code);
+    }
+
+    /// <summary>
+    /// 车间 1、2、3（3 无机床），机床 1、3 在车间 1、2 在车间 2（1、2 在线），工人 1、2；
+    /// 今天 10 + 20.5 + 5（机床 3 无工人），昨天 7，10 天前 100
+    /// </summary>
+    protected static void SeedProduction()
+    {
+        Sql("INSERT INTO workshop (id, name, sort_order, created_at, updated_at) VALUES"
+            + " (1, 'W1', 1, NOW(), NOW()), (2, 'W2', 2, NOW(), NOW()), (3, 'W3', 3, NOW(), NOW());"
+            + " INSERT INTO machine (id, device_code, name, workshop_id, is_online, created_at, updated_at) VALUES"
+            + " (1, 'M1', 'M1', 1, 1, NOW(), NOW()), (2, 'M2', 'M2', 2, 1, NOW(), NOW()), (3, 'M3', 'M3', 1, 0, NOW(), NOW());"
+            + " INSERT INTO worker (id, code, name, created_at, updated_at) VALUES (1, 'K1', 'K1', NOW(), NOW()), (2, 'K2', 'K2', NOW(), NOW());"
+            + " INSERT INTO daily_production (production_date, machine_id, worker_id, quantity) VALUES (CURDATE(), 1, 1, 10),"
+            + " (CURDATE(), 2, 2, 20.5), (CURDATE(), 3, NULL, 5), (CURDATE() - INTERVAL 1 DAY, 1, 1, 7), (CURDATE() - INTERVAL 10 DAY, 2, 2, 100)");
     }
 
     protected int NewBrand(string name)

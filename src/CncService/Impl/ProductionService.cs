@@ -73,9 +73,10 @@ public class ProductionService : IProductionService
             throw new BusinessException(40000, "请求参数不能为空");
         }
 
-        // The parse result is ignored, so a value that does not parse is stored as zero rather
-        // than rejected.
-        decimal.TryParse(request.NewValue, out var newValue);
+        if (!decimal.TryParse(request.NewValue, out var newValue))
+        {
+            throw new BusinessException(40000, "调整值无效");
+        }
         // The prior value is not looked up, so every entry is saved with no old value.
         decimal? oldValue = null;
 
