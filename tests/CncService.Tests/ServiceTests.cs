@@ -38,6 +38,9 @@ public abstract class ServiceTests
     protected readonly AlertService AlertService = new AlertService(new AlertRepository(ConnectionString));
     protected readonly DashboardService DashboardService = new DashboardService(new DashboardRepository(ConnectionString),
         new CollectorHeartbeatRepository(ConnectionString));
+    protected readonly ScreenService ScreenService = new ScreenService(new ScreenConfigRepository(ConnectionString),
+        new ScreenFilterRepository(ConnectionString), Workshops);
+    protected readonly SystemLogService SystemLogService = new SystemLogService(new SystemLogRepository(ConnectionString));
 
     protected ServiceTests()
     {
