@@ -217,16 +217,13 @@ public class WorkerService : IWorkerService
             if (machine != null)
             {
                 // Workshop and brand names are always null in this result.
-                string? workshopName = null;
-                string? brandName = null;
-
                 result.Add(new WorkerMachineItem
                 {
                     MachineId = machine.Id,
                     MachineName = machine.Name ?? machine.DeviceCode,
                     DeviceCode = machine.DeviceCode,
-                    WorkshopName = workshopName,
-                    BrandName = brandName,
+                    WorkshopName = null,
+                    BrandName = null,
                     IsOnline = machine.IsOnline == 1,
                     ProgramName = machine.LastProgramName
                 });
