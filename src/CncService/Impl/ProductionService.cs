@@ -77,15 +77,14 @@ public class ProductionService : IProductionService
         {
             throw new BusinessException(40000, "调整值无效");
         }
-        // The prior value is not looked up, so every entry is saved with no old value.
-        decimal? oldValue = null;
 
         ProductionAdjustment adjustment = new ProductionAdjustment
         {
             TargetTable = request.TargetTable,
             TargetId = request.TargetId,
             FieldName = request.FieldName,
-            OldValue = oldValue,
+            // The prior value is not looked up, so every entry is saved with no old value.
+            OldValue = null,
             NewValue = newValue,
             Reason = request.Reason,
             OperatorIp = "",
